@@ -1,0 +1,59 @@
+using System.Drawing;
+using System.Drawing.Text;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+internal static class SystemHelper
+{
+    private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+
+    /// <summary>
+    /// Whether an installed font family has this name, lower-cased.
+    /// </summary>
+    internal static bool jb(string key)
+    {
+        using (var fonts = new InstalledFontCollection())
+        {
+            foreach (FontFamily family in fonts.Families)
+            {
+                if (family.Name.ToLower() == key)
+                {
+                    return true;
+                }
+            }
+        }
+
+        return false;
+    }
+
+    /// <summary>
+    /// Starts the program with Windows.
+    /// </summary>
+    internal static void jc()
+    {
+        using (var run = Registry.CurrentUser.CreateSubKey(RunKey))
+        {
+            run.SetValue(Application.ProductName, "\"" + Application.ExecutablePath + "\"");
+        }
+    }
+
+    /// <summary>
+    /// No longer starts the program with Windows.
+    /// </summary>
+    internal static void jd()
+    {
+        using (var run = Registry.CurrentUser.OpenSubKey(RunKey, true))
+        {
+            if (run is object)
+            {
+                run.DeleteValue(Application.ProductName, false);
+            }
+        }
+    }
+
+    internal static void ja(string dir)
+    {
+        Directory.Delete(dir, true);
+    }
+}
