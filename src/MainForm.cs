@@ -18,7 +18,6 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// </summary>
     internal static string soundFolder;
     private static string[] pages;
-    private System.ComponentModel.IContainer components;
     private ToolStrip toolStrip;
     private ToolStripButton optionsBtn;
     internal ToolStripButton dj;
@@ -28,15 +27,6 @@ public sealed class MainForm : System.Windows.Forms.Form
     public MainForm() : base()
     {
         InitializeComponent();
-    }
-    protected override void Dispose(bool disposing)
-    {
-        if ((disposing && components is object))
-        {
-            components.Dispose();
-        }
-
-        base.Dispose(disposing);
     }
 
     private void InitializeComponent()
