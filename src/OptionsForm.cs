@@ -6,8 +6,8 @@ using System.IO;
 
 /// <summary>
 /// Settings dialog whose controls are bound to Settings.Default with OnPropertyChanged, so edits
-/// reach the settings at once. OK saves them and Cancel reloads them. Tag must hold the MainForm
-/// before any handler that casts it runs.
+/// reach the settings at once. OK saves them and Cancel reloads them. Tag holds the MainForm once
+/// the dialog is built; the handlers that InitializeComponent fires before then do nothing.
 /// </summary>
 public sealed class OptionsForm : System.Windows.Forms.Form
 {
@@ -472,8 +472,8 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         }
 
         MainForm.eq();
-        // The committed font is whatever fontLbl.Tag holds, as set by LoadSettings or the Othmani
-        // toggle.
+        // The committed font is whatever fontLbl.Tag holds, as set by LoadSettings, the Othmani
+        // toggle or the font dialog.
         global::Mohaffez.Properties.Settings.Default.PageFont = (Font)fontLbl.Tag;
         global::Mohaffez.Properties.Settings.Default.Save();
         Hide();
@@ -507,14 +507,15 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         if (fontDialog.ShowDialog() == DialogResult.OK)
         {
             // Unticking runs othmaniStyle_CheckedChanged at once, and that handler writes its own
-            // PageFont. The assignment below must follow it so the chosen font wins. The key is
-            // compared against the lowercased font name.
+            // PageFont and fontLbl.Tag. The assignments below must follow it so the chosen font
+            // wins. The key is compared against the lowercased font name.
             if (fontDialog.Font.Name.ToLower() != StringLookup.kk(-218774358))
             {
                 othmaniStyle.Checked = false;
             }
 
             global::Mohaffez.Properties.Settings.Default.PageFont = fontDialog.Font;
+            fontLbl.Tag = fontDialog.Font;
             fontLbl.Text = fontDialog.Font.Name + StringLookup.kk(-218765756) + fontDialog.Font.Size.ToString();
         }
     }
@@ -596,12 +597,23 @@ public sealed class OptionsForm : System.Windows.Forms.Form
     private void tileBox_CheckedChanged(object sender, EventArgs e)
     {
         var f = (Form)Tag;
-        // Redraws the main window so the tiling change shows before OK.
-        f.Invalidate();
+        // Redraws the main window so the tiling change shows before OK. Tag holds no form yet when
+        // InitializeComponent sets the box from the settings.
+        if (f is object)
+        {
+            f.Invalidate();
+        }
     }
 
     private void othmaniStyle_CheckedChanged(object sender, EventArgs e)
     {
+        // InitializeComponent ticks the box before Tag holds the MainForm and before fontLbl.Tag
+        // holds the font; LoadSettings sets the box from the settings once the dialog loads.
+        if (Tag == null)
+        {
+            return;
+        }
+
         if (othmaniStyle.Checked)
         {
             // othmani script
