@@ -5,5 +5,5 @@ internal static class Localizer
     /// <summary>
     /// The program's translated messages. Their keys come from StringLookup.
     /// </summary>
-    internal static ResourceManager jo = new ResourceManager("Strings", typeof(Localizer).Assembly);
+    internal static ResourceManager Messages = new ResourceManager("Strings", typeof(Localizer).Assembly);
 }

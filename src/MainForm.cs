@@ -12,15 +12,15 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// <summary>
     /// The program's own recitation folder, used when the settings name the resources option.
     /// </summary>
-    internal static string ai = Application.StartupPath;
+    internal static string resourcesFolder = Application.StartupPath;
     /// <summary>
-    /// The folder that recitations are taken from, as set by eq.
+    /// The folder that recitations are taken from, as set by UpdateSoundFolder.
     /// </summary>
     internal static string soundFolder;
     private static string[] pages;
     private ToolStrip toolStrip;
     private ToolStripButton optionsBtn;
-    internal ToolStripButton dj;
+    internal ToolStripButton hideBtn;
     private Label pageLbl;
     private OptionsForm optionsForm;
 
@@ -34,8 +34,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         toolStrip = new ToolStrip();
         optionsBtn = new ToolStripButton();
         optionsBtn.Click += new EventHandler(optionsBtn_Click);
-        dj = new ToolStripButton();
-        dj.CheckedChanged += new EventHandler(dj_CheckedChanged);
+        hideBtn = new ToolStripButton();
+        hideBtn.CheckedChanged += new EventHandler(hideBtn_CheckedChanged);
         pageLbl = new Label();
         toolStrip.SuspendLayout();
         SuspendLayout();
@@ -43,7 +43,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         // toolStrip
         // 
         toolStrip.Items.Add(optionsBtn);
-        toolStrip.Items.Add(dj);
+        toolStrip.Items.Add(hideBtn);
         toolStrip.Name = "toolStrip";
         // 
         // optionsBtn
@@ -51,11 +51,11 @@ public sealed class MainForm : System.Windows.Forms.Form
         optionsBtn.Name = "optionsBtn";
         optionsBtn.Text = "Options";
         // 
-        // dj
+        // hideBtn
         // 
-        dj.CheckOnClick = true;
-        dj.Name = "dj";
-        dj.Text = "Hide";
+        hideBtn.CheckOnClick = true;
+        hideBtn.Name = "hideBtn";
+        hideBtn.Text = "Hide";
         // 
         // pageLbl
         // 
@@ -80,24 +80,24 @@ public sealed class MainForm : System.Windows.Forms.Form
 
     private void MainForm_Load(object sender, EventArgs e)
     {
-        ej(fg(), !dj.Checked);
+        DrawPage(CurrentPage(), !hideBtn.Checked);
     }
 
     /// <summary>
-    /// Takes the recitations from ai when the settings hold the resources marker, else from the
-    /// folder they name.
+    /// Takes the recitations from resourcesFolder when the settings hold the resources marker, else
+    /// from the folder they name.
     /// </summary>
-    internal static void eq()
+    internal static void UpdateSoundFolder()
     {
         var folder = global::Mohaffez.Properties.Settings.Default.SoundFolder;
-        soundFolder = folder == StringLookup.kk(-218773872) ? ai : folder;
+        soundFolder = folder == StringLookup.kk(-218773872) ? resourcesFolder : folder;
     }
 
     /// <summary>
     /// Draws the page with the settings' font and colours; its text is left out while reciting
     /// from memory.
     /// </summary>
-    internal void ej(int page, bool show)
+    internal void DrawPage(int page, bool show)
     {
         if (pages == null)
         {
@@ -116,7 +116,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// <summary>
     /// The page on screen.
     /// </summary>
-    internal int fg()
+    internal int CurrentPage()
     {
         return global::Mohaffez.Properties.Settings.Default.InPage;
     }
@@ -124,15 +124,15 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// <summary>
     /// Applies the settings after a reset.
     /// </summary>
-    internal void fc()
+    internal void ApplySettings()
     {
-        eq();
-        ej(fg(), !dj.Checked);
+        UpdateSoundFolder();
+        DrawPage(CurrentPage(), !hideBtn.Checked);
     }
 
-    private void dj_CheckedChanged(object sender, EventArgs e)
+    private void hideBtn_CheckedChanged(object sender, EventArgs e)
     {
-        ej(fg(), !dj.Checked);
+        DrawPage(CurrentPage(), !hideBtn.Checked);
     }
 
     /// <summary>

@@ -425,11 +425,11 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         taraweehPeriod.Value = System.Convert.ToDecimal(global::Mohaffez.Properties.Settings.Default.TaraweehPeriod);
         var soundFolder = global::Mohaffez.Properties.Settings.Default.SoundFolder;
         // The stored folder equal to this marker means the resource option. The box then shows
-        // MainForm.ai rather than the marker.
+        // MainForm.resourcesFolder rather than the marker.
         if (soundFolder == StringLookup.kk(-218773872))
         {
             resOptRB.Checked = true;
-            soundFolderTxt.Text = MainForm.ai;
+            soundFolderTxt.Text = MainForm.resourcesFolder;
         }
         else
         {
@@ -437,10 +437,10 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             soundFolderTxt.Text = soundFolder;
         }
 
-        // The Othmani box can be ticked only when SystemHelper.jb accepts the same key that
-        // fontSelectBtn_Click compares font names against.
-        othmaniStyle.Enabled = SystemHelper.jb(StringLookup.kk(-218774358));
-        othmaniStyle.Checked = SystemHelper.jb(StringLookup.kk(-218774358)) && global::Mohaffez.Properties.Settings.Default.OthmaniText;
+        // The Othmani box can be ticked only when SystemHelper.IsFontInstalled accepts the same key
+        // that fontSelectBtn_Click compares font names against.
+        othmaniStyle.Enabled = SystemHelper.IsFontInstalled(StringLookup.kk(-218774358));
+        othmaniStyle.Checked = SystemHelper.IsFontInstalled(StringLookup.kk(-218774358)) && global::Mohaffez.Properties.Settings.Default.OthmaniText;
         fontLbl.Text = global::Mohaffez.Properties.Settings.Default.PageFont.Name + StringLookup.kk(-218765756) + global::Mohaffez.Properties.Settings.Default.PageFont.Size.ToString();
         fontLbl.Tag = global::Mohaffez.Properties.Settings.Default.PageFont;
     }
@@ -452,11 +452,11 @@ public sealed class OptionsForm : System.Windows.Forms.Form
     {
         if (startBox.Checked)
         {
-            SystemHelper.jc();
+            SystemHelper.AddToWindowsStartup();
         }
         else
         {
-            SystemHelper.jd();
+            SystemHelper.RemoveFromWindowsStartup();
         }
 
         global::Mohaffez.Properties.Settings.Default.TaraweehPeriod = System.Convert.ToInt32(taraweehPeriod.Value);
@@ -471,7 +471,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             global::Mohaffez.Properties.Settings.Default.SoundFolder = soundFolderTxt.Text;
         }
 
-        MainForm.eq();
+        MainForm.UpdateSoundFolder();
         // The committed font is whatever fontLbl.Tag holds, as set by LoadSettings, the Othmani
         // toggle or the font dialog.
         global::Mohaffez.Properties.Settings.Default.PageFont = (Font)fontLbl.Tag;
@@ -487,7 +487,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
     {
         global::Mohaffez.Properties.Settings.Default.Reload();
         MainForm mainForm = (MainForm)Tag;
-        mainForm.ej(mainForm.fg(), !mainForm.dj.Checked);
+        mainForm.DrawPage(mainForm.CurrentPage(), !mainForm.hideBtn.Checked);
         Hide();
     }
 
@@ -522,7 +522,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
 
     private void resetBtn_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show(Localizer.jo.GetString(StringLookup.kk(-218765748)), Localizer.jo.GetString(StringLookup.kk(-218765765)), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, msgOptions) == DialogResult.Yes)
+        if (MessageBox.Show(Localizer.Messages.GetString(StringLookup.kk(-218765748)), Localizer.Messages.GetString(StringLookup.kk(-218765765)), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, msgOptions) == DialogResult.Yes)
         {
             // Captured before Reset, which would otherwise restore their defaults and lose the
             // reading position.
@@ -532,7 +532,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             DeleteStaleFolders();
             global::Mohaffez.Properties.Settings.Default.InPage = page;
             global::Mohaffez.Properties.Settings.Default.InDate = date;
-            if (!SystemHelper.jb(StringLookup.kk(-218774358)))
+            if (!SystemHelper.IsFontInstalled(StringLookup.kk(-218774358)))
             {
                 global::Mohaffez.Properties.Settings.Default.OthmaniText = false;
                 global::Mohaffez.Properties.Settings.Default.PageFont = new Font(StringLookup.kk(-218774375), 24);
@@ -546,7 +546,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             mainForm.WindowState = FormWindowState.Maximized;
 
             global::Mohaffez.Properties.Settings.Default.UpgradeSettings = false;
-            mainForm.fc();
+            mainForm.ApplySettings();
             // Refreshes the controls from the defaults just applied.
             LoadSettings();
         }
@@ -567,7 +567,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             {
                 if (dir.Contains(StringLookup.kk(-218765783)))
                 {
-                    SystemHelper.ja(dir);
+                    SystemHelper.DeleteFolder(dir);
                 }
             }
         }
@@ -589,8 +589,8 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         // Acts only when the option becomes checked, not when it is cleared.
         if (resOptRB.Checked)
         {
-            soundFolderTxt.Text = MainForm.ai;
-            MainForm.eq();
+            soundFolderTxt.Text = MainForm.resourcesFolder;
+            MainForm.UpdateSoundFolder();
         }
     }
 
@@ -658,6 +658,6 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         global::Mohaffez.Properties.Settings.Default.OthmaniText = othmaniStyle.Checked;
         MainForm mainForm = (MainForm)Tag;
         // Redraws the main window with the new font without waiting for OK.
-        mainForm.ej(mainForm.fg(), !mainForm.dj.Checked);
+        mainForm.DrawPage(mainForm.CurrentPage(), !mainForm.hideBtn.Checked);
     }
 }

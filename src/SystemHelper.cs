@@ -11,7 +11,7 @@ internal static class SystemHelper
     /// <summary>
     /// Whether an installed font family has this name, lower-cased.
     /// </summary>
-    internal static bool jb(string key)
+    internal static bool IsFontInstalled(string key)
     {
         using (var fonts = new InstalledFontCollection())
         {
@@ -30,7 +30,7 @@ internal static class SystemHelper
     /// <summary>
     /// Starts the program with Windows.
     /// </summary>
-    internal static void jc()
+    internal static void AddToWindowsStartup()
     {
         using (var run = Registry.CurrentUser.CreateSubKey(RunKey))
         {
@@ -41,7 +41,7 @@ internal static class SystemHelper
     /// <summary>
     /// No longer starts the program with Windows.
     /// </summary>
-    internal static void jd()
+    internal static void RemoveFromWindowsStartup()
     {
         using (var run = Registry.CurrentUser.OpenSubKey(RunKey, true))
         {
@@ -52,7 +52,7 @@ internal static class SystemHelper
         }
     }
 
-    internal static void ja(string dir)
+    internal static void DeleteFolder(string dir)
     {
         Directory.Delete(dir, true);
     }

@@ -16,10 +16,10 @@ public class MainFormTests
             StringAssert.EndsWith("(٧)", page.Text);
             var text = page.Text;
 
-            form.dj.PerformClick();
+            form.hideBtn.PerformClick();
             Assert.AreEqual("", page.Text);
 
-            form.dj.PerformClick();
+            form.hideBtn.PerformClick();
             Assert.AreEqual(text, page.Text);
         }
     }

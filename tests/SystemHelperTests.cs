@@ -10,22 +10,22 @@ public class SystemHelperTests
     [Test]
     public void FontIsFoundByItsLowerCasedName()
     {
-        Assert.IsTrue(SystemHelper.jb("dejavu sans"));
-        Assert.IsFalse(SystemHelper.jb("no such font family"));
+        Assert.IsTrue(SystemHelper.IsFontInstalled("dejavu sans"));
+        Assert.IsFalse(SystemHelper.IsFontInstalled("no such font family"));
     }
 
     [Test]
     public void StartWithWindowsIsWrittenThenRemoved()
     {
         var quotedPath = "\"" + Application.ExecutablePath + "\"";
-        SystemHelper.jc();
+        SystemHelper.AddToWindowsStartup();
         CollectionAssert.Contains(RunValues(), quotedPath);
 
-        SystemHelper.jd();
+        SystemHelper.RemoveFromWindowsStartup();
         CollectionAssert.DoesNotContain(RunValues(), quotedPath);
 
         // Unticked again with nothing written.
-        SystemHelper.jd();
+        SystemHelper.RemoveFromWindowsStartup();
     }
 
     // The value's name is the product name as the program sees it, which differs in a test.
@@ -44,7 +44,7 @@ public class SystemHelperTests
         Directory.CreateDirectory(Path.Combine(dir, "sub"));
         File.WriteAllText(Path.Combine(dir, "user.config"), "");
 
-        SystemHelper.ja(dir);
+        SystemHelper.DeleteFolder(dir);
 
         Assert.IsFalse(Directory.Exists(dir));
     }
