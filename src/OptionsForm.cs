@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
@@ -61,7 +60,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
     }
     protected override void Dispose(bool disposing)
     {
-        if ((disposing && components is object))
+        if (disposing && components != null)
         {
             components.Dispose();
         }
@@ -165,19 +164,10 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         // taraweehPeriod
         // 
         resources.ApplyResources(taraweehPeriod, StringLookup.kk(-218769264));
-        NumericUpDown maxTarget = taraweehPeriod;
-        int[] maxBits = new int[4];
-        maxBits[0] = 5;
-        maxTarget.Maximum = new decimal(maxBits);
-        NumericUpDown minTarget = taraweehPeriod;
-        int[] minBits = new int[4];
-        minBits[0] = 1;
-        minTarget.Minimum = new decimal(minBits);
+        taraweehPeriod.Maximum = new decimal(new int[] { 5, 0, 0, 0 });
+        taraweehPeriod.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
         taraweehPeriod.Name = StringLookup.kk(-218769264);
-        NumericUpDown valueTarget = taraweehPeriod;
-        int[] valueBits = new int[4];
-        valueBits[0] = 3;
-        valueTarget.Value = new decimal(valueBits);
+        taraweehPeriod.Value = new decimal(new int[] { 3, 0, 0, 0 });
         // 
         // minutesLbl
         // 
@@ -461,7 +451,6 @@ public sealed class OptionsForm : System.Windows.Forms.Form
 
         global::Mohaffez.Properties.Settings.Default.TaraweehPeriod = System.Convert.ToInt32(taraweehPeriod.Value);
 
-        var soundFolder = global::Mohaffez.Properties.Settings.Default.SoundFolder;
         if (resOptRB.Checked)
         {
             global::Mohaffez.Properties.Settings.Default.SoundFolder = StringLookup.kk(-218773872);
@@ -599,7 +588,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         var f = (Form)Tag;
         // Redraws the main window so the tiling change shows before OK. Tag holds no form yet when
         // InitializeComponent sets the box from the settings.
-        if (f is object)
+        if (f != null)
         {
             f.Invalidate();
         }
@@ -620,7 +609,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
             var font = fontLbl.Tag as Font;
             // Keeps the current size when switching script. Otherwise it falls back to 20 here and
             // 24 for the simple style.
-            if (font is object)
+            if (font != null)
             {
                 font = new Font(StringLookup.kk(-218765796), font.Size);
             }
@@ -639,7 +628,7 @@ public sealed class OptionsForm : System.Windows.Forms.Form
         {
             // simple style
             var font = fontLbl.Tag as Font;
-            if (font is object)
+            if (font != null)
             {
                 font = new Font(StringLookup.kk(-218774375), font.Size);
             }

@@ -45,7 +45,7 @@ internal static class SystemHelper
     {
         using (var run = Registry.CurrentUser.OpenSubKey(RunKey, true))
         {
-            if (run is object)
+            if (run != null)
             {
                 run.DeleteValue(Application.ProductName, false);
             }
